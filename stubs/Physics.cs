@@ -24,7 +24,6 @@ namespace UnityEngine
 
     public class Collider : Component
     {
-        public bool enabled = true;
         public bool isTrigger;
     }
 
@@ -77,7 +76,7 @@ namespace UnityEngine
                 if (go.destroyed || !go.activeInHierarchy) continue;
                 foreach (Component c in go.components)
                 {
-                    if (c is BoxCollider box && box.enabled) found.Add(box);
+                    if (c is BoxCollider box) found.Add(box);
                 }
             }
             return found;

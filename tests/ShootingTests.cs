@@ -14,7 +14,7 @@ public class ShootingTests
         // 4 units down-left of the bow: aim 45 degrees up-right, full pull.
         Vector3 bow = Play.Bow.transform.position;
         float x = 640 + (bow.x - 2.83f) * 72, y = 360 + (bow.y - 2.83f) * 72;
-        Play.Run(FormattableString($"press {x} {y}"), "wait 0.1");
+        Play.Run(System.FormattableString.Invariant($"press {x} {y}"), "wait 0.1");
         Assert.InRange(Play.Bow.transform.eulerAngles.z, 44.5f, 45.5f);
         Assert.InRange(Play.Object("bowString").GetComponent<LineRenderer>().GetPosition(1).x, -1.45f, -1.43f);
         Play.Run("release", "wait 0.05");
@@ -30,13 +30,8 @@ public class ShootingTests
     {
         Play.Playing(1);
         Vector3 bow = Play.Bow.transform.position;
-        Play.Run(FormattableString($"press {640 + (bow.x - 1.5f) * 72} {360 + bow.y * 72}"), "wait 0.1", "release", "wait 0.02");
+        Play.Run(System.FormattableString.Invariant($"press {640 + (bow.x - 1.5f) * 72} {360 + bow.y * 72}"), "wait 0.1", "release", "wait 0.02");
         Assert.InRange(Arrow.GetComponent<Rigidbody>().velocity.x, 19.5f, 20.5f);
-    }
-
-    static string FormattableString(System.FormattableString text)
-    {
-        return System.FormattableString.Invariant(text);
     }
 
     [Fact]
