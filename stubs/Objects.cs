@@ -2,7 +2,6 @@
 // Transform): the scene tree, activity, components, cloning and the messages sent by name.
 using System;
 using System.Collections.Generic;
-using System.Reflection;
 
 namespace UnityEngine
 {
