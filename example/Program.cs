@@ -82,7 +82,7 @@ public static class Program
         return float.Parse(word, CultureInfo.InvariantCulture);
     }
 
-    /// <summary>One object by name, or every active object with a Text, Canvas, Slider or Button.</summary>
+    /// <summary>One object by name, or every active object with a Text, Canvas, Slider, Button, Animator or line, or that is turned.</summary>
     static void Show(string name)
     {
         bool found = false;
@@ -124,6 +124,25 @@ public static class Program
         if (button != null)
         {
             state += button.interactable ? " button interactable" : " button not interactable";
+        }
+        float angle = go.transform.eulerAngles.z;
+        if (angle > 0.05f && angle < 359.95f)
+        {
+            state += " turned " + angle.ToString("0.0", CultureInfo.InvariantCulture) + " degrees";
+        }
+        Animator animator = go.GetComponent<Animator>();
+        if (animator != null)
+        {
+            state += animator.enabled ? " animator on" : " animator off";
+        }
+        LineRenderer line = go.GetComponent<LineRenderer>();
+        if (line != null)
+        {
+            state += " line";
+            for (int i = 0; i < line.positionCount; i++)
+            {
+                state += " " + line.GetPosition(i);
+            }
         }
         return state;
     }

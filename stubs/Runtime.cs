@@ -201,6 +201,8 @@ namespace UnityEngine
         public void SetPosition(int index, Vector3 position) { positions[index] = position; }
 
         public Vector3 GetPosition(int index) { return positions[index]; }
+
+        public int positionCount { get { return positions.Length; } }
     }
 }
 
