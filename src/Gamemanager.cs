@@ -130,10 +130,9 @@ public class Gamemanager : MonoBehaviour {
         if (PlayerPrefs.GetInt("addcrusher") == 0)
         {
             PlayerPrefs.SetInt("crusher", PlayerPrefs.GetInt("crusher") + 2);
-            PlayerPrefs.Save();
-            // The flag is written after the Save call. It is persisted at the next save, such as
-            // the one Unity makes on a normal application quit.
+            // The flag is written before the Save call, so both are persisted together.
             PlayerPrefs.SetInt("addcrusher", 1);
+            PlayerPrefs.Save();
         }
         #endregion
         // Both flags are static or scene-held. They are reset here so that a restarted or newly
@@ -1249,12 +1248,11 @@ public class Gamemanager : MonoBehaviour {
             // The timer advances with scaled time, so it stops while the game is paused through
             // Time.timeScale = 0.
             TimerFuel += Time.deltaTime;
-            // TimerFuel is never reset, so once it passes one second the slider loses 0.2 on every
-            // frame rather than once per second. At 60 frames per second that is 12 units each
-            // second.
+            // The slider loses 0.2 once each second.
             if (TimerFuel > 1)
             {
                 Fuelcurrenthealth.value -= 0.2f;
+                TimerFuel = 0;
             }
         }
         // This check runs every frame, whether or not the bar is running, so an empty slider stays

@@ -139,7 +139,7 @@ public class bowAndArrow : MonoBehaviour {
 		} else if (levelselection.levelselected == 9) {
 			arrows = 25;
 			red = 10;
-			umberalla = 5;
+			umberalla = 7;
 			green = 8;
 		} else if (levelselection.levelselected == 10) {
 			arrows = 25;
@@ -478,7 +478,7 @@ public class bowAndArrow : MonoBehaviour {
 		
 		}
 
-		if (levelselection.levelselected >= 7 && levelselection.levelselected <= 10 || (levelselection.levelselected >= 17 && levelselection.levelselected <= 20 || levelselection.levelselected >= 26 && levelselection.levelselected <= 30)) {
+		if (levelselection.levelselected >= 7 && levelselection.levelselected <= 10 || (levelselection.levelselected >= 17 && levelselection.levelselected <= 20 || levelselection.levelselected >= 27 && levelselection.levelselected <= 30)) {
 			greenscoreText.enabled = true;
 
 			strips [3].SetActive (true);
@@ -528,7 +528,7 @@ public class bowAndArrow : MonoBehaviour {
 		} else if (levelselection.levelselected == 9) {
 			arrows = 25;
 			red = 10;
-			umberalla = 5;
+			umberalla = 7;
 			green = 8;
 		} else if (levelselection.levelselected == 10) {
 			arrows = 25;

@@ -99,8 +99,8 @@ public class levelselection : MonoBehaviour {
 		switch (btnname){
 
 		case "1":
-				// Levels 1 to 4 write their own number into "levelcounter". Only these four cases
-				// set it absolutely, so the Start highlight lands on that button index next time.
+				// Each level writes its own number into "levelcounter", so the Start highlight lands
+				// on that button index next time.
 				PlayerPrefs.SetInt("levelcounter",1 );
 			// A "Removeads" value of 0, or a missing key, means ads are shown. Any other value
 			// skips the interstitial.
@@ -144,10 +144,7 @@ public class levelselection : MonoBehaviour {
 				Time.timeScale =1f;
 			break;
 		case "5":
-			// From level 5 onward the counter is raised by one on every pick rather than set to
-			// the level number. It therefore depends on the stored value and on how often a level
-			// is chosen. For example, a counter of 4 followed by choosing level 5 twice stores 6.
-			PlayerPrefs.SetInt ("levelcounter", PlayerPrefs.GetInt ("levelcounter") + 1);
+			PlayerPrefs.SetInt ("levelcounter", 5);
 			if(PlayerPrefs.GetInt ("Removeads", 0) == 0)
 				AdsManager.Instance.ShowInterstitail();
 				loadingscreen.SetActive (true);
@@ -156,7 +153,7 @@ public class levelselection : MonoBehaviour {
 					Time.timeScale =1f;
 			break;
 		case "6":
-			PlayerPrefs.SetInt ("levelcounter", PlayerPrefs.GetInt ("levelcounter") + 1);
+			PlayerPrefs.SetInt ("levelcounter", 6);
 					if(PlayerPrefs.GetInt ("Removeads", 0) == 0)
 				AdsManager.Instance.ShowInterstitail();
 				loadingscreen.SetActive (true);
@@ -165,7 +162,7 @@ public class levelselection : MonoBehaviour {
 					Time.timeScale =1f;
 			break;
 		case "7":
-			PlayerPrefs.SetInt ("levelcounter", PlayerPrefs.GetInt ("levelcounter") + 1);
+			PlayerPrefs.SetInt ("levelcounter", 7);
 					if(PlayerPrefs.GetInt ("Removeads", 0) == 0)
 				AdsManager.Instance.ShowInterstitail();
 				loadingscreen.SetActive (true);
@@ -174,7 +171,7 @@ public class levelselection : MonoBehaviour {
 					Time.timeScale =1f;
 			break;
 		case "8":
-			PlayerPrefs.SetInt ("levelcounter", PlayerPrefs.GetInt ("levelcounter") + 1);
+			PlayerPrefs.SetInt ("levelcounter", 8);
 					if(PlayerPrefs.GetInt ("Removeads", 0) == 0)
 				AdsManager.Instance.ShowInterstitail();
 				loadingscreen.SetActive (true);
@@ -183,7 +180,7 @@ public class levelselection : MonoBehaviour {
 					Time.timeScale =1f;
 			break;
 		case "9":
-			PlayerPrefs.SetInt ("levelcounter", PlayerPrefs.GetInt ("levelcounter") + 1);
+			PlayerPrefs.SetInt ("levelcounter", 9);
 					if(PlayerPrefs.GetInt ("Removeads", 0) == 0)
 				AdsManager.Instance.ShowInterstitail();
 				loadingscreen.SetActive (true);
@@ -192,7 +189,7 @@ public class levelselection : MonoBehaviour {
 					Time.timeScale =1f;
 			break;
 		case "10":
-			PlayerPrefs.SetInt ("levelcounter", PlayerPrefs.GetInt ("levelcounter") + 1);
+			PlayerPrefs.SetInt ("levelcounter", 10);
 					if(PlayerPrefs.GetInt ("Removeads", 0) == 0)
 				AdsManager.Instance.ShowInterstitail();
 				loadingscreen.SetActive (true);
@@ -201,7 +198,7 @@ public class levelselection : MonoBehaviour {
 					Time.timeScale =1f;
 			break;
 		case "11":
-			PlayerPrefs.SetInt ("levelcounter", PlayerPrefs.GetInt ("levelcounter") + 1);
+			PlayerPrefs.SetInt ("levelcounter", 11);
 					if(PlayerPrefs.GetInt ("Removeads", 0) == 0)
 				AdsManager.Instance.ShowInterstitail();
 				loadingscreen.SetActive (true);
@@ -210,7 +207,7 @@ public class levelselection : MonoBehaviour {
 					Time.timeScale =1f;
 			break;
 		case "12":
-			PlayerPrefs.SetInt ("levelcounter", PlayerPrefs.GetInt ("levelcounter") + 1);
+			PlayerPrefs.SetInt ("levelcounter", 12);
 					if(PlayerPrefs.GetInt ("Removeads", 0) == 0)
 				AdsManager.Instance.ShowInterstitail();
 				loadingscreen.SetActive (true);
@@ -219,7 +216,7 @@ public class levelselection : MonoBehaviour {
 					Time.timeScale =1f;
 			break;
 		case "13":
-			PlayerPrefs.SetInt ("levelcounter", PlayerPrefs.GetInt ("levelcounter") + 1);
+			PlayerPrefs.SetInt ("levelcounter", 13);
 					if(PlayerPrefs.GetInt ("Removeads", 0) == 0)
 				AdsManager.Instance.ShowInterstitail();
 				loadingscreen.SetActive (true);
@@ -228,7 +225,7 @@ public class levelselection : MonoBehaviour {
 					Time.timeScale =1f;
 			break;
 		case "14":
-			PlayerPrefs.SetInt ("levelcounter", PlayerPrefs.GetInt ("levelcounter") + 1);
+			PlayerPrefs.SetInt ("levelcounter", 14);
 					if(PlayerPrefs.GetInt ("Removeads", 0) == 0)
 				AdsManager.Instance.ShowInterstitail();
 				loadingscreen.SetActive (true);
@@ -237,7 +234,7 @@ public class levelselection : MonoBehaviour {
 					Time.timeScale =1f;
 			break;
 		case "15":
-			PlayerPrefs.SetInt ("levelcounter", PlayerPrefs.GetInt ("levelcounter") + 1);
+			PlayerPrefs.SetInt ("levelcounter", 15);
 					if(PlayerPrefs.GetInt ("Removeads", 0) == 0)
 				AdsManager.Instance.ShowInterstitail();
 				loadingscreen.SetActive (true);
@@ -246,7 +243,7 @@ public class levelselection : MonoBehaviour {
 					Time.timeScale =1f;
 			break;
 		case "16":
-			PlayerPrefs.SetInt ("levelcounter", PlayerPrefs.GetInt ("levelcounter") + 1);
+			PlayerPrefs.SetInt ("levelcounter", 16);
 					if(PlayerPrefs.GetInt ("Removeads", 0) == 0)
 				AdsManager.Instance.ShowInterstitail();
 				loadingscreen.SetActive (true);
@@ -255,7 +252,7 @@ public class levelselection : MonoBehaviour {
 					Time.timeScale =1f;
 			break;
 		case "17":
-			PlayerPrefs.SetInt ("levelcounter", PlayerPrefs.GetInt ("levelcounter") + 1);
+			PlayerPrefs.SetInt ("levelcounter", 17);
 					if(PlayerPrefs.GetInt ("Removeads", 0) == 0)
 				AdsManager.Instance.ShowInterstitail();
 				loadingscreen.SetActive (true);
@@ -264,7 +261,7 @@ public class levelselection : MonoBehaviour {
 					Time.timeScale =1f;
 			break;
 		case "18":
-			PlayerPrefs.SetInt ("levelcounter", PlayerPrefs.GetInt ("levelcounter") + 1);
+			PlayerPrefs.SetInt ("levelcounter", 18);
 					if(PlayerPrefs.GetInt ("Removeads", 0) == 0)
 				AdsManager.Instance.ShowInterstitail();
 				loadingscreen.SetActive (true);
@@ -273,7 +270,7 @@ public class levelselection : MonoBehaviour {
 					Time.timeScale =1f;
 			break;
 		case "19":
-			PlayerPrefs.SetInt ("levelcounter", PlayerPrefs.GetInt ("levelcounter") + 1);
+			PlayerPrefs.SetInt ("levelcounter", 19);
 					if(PlayerPrefs.GetInt ("Removeads", 0) == 0)
 				AdsManager.Instance.ShowInterstitail();
 				loadingscreen.SetActive (true);
@@ -282,7 +279,7 @@ public class levelselection : MonoBehaviour {
 					Time.timeScale =1f;
 			break;
 		case "20":
-			PlayerPrefs.SetInt ("levelcounter", PlayerPrefs.GetInt ("levelcounter") + 1);
+			PlayerPrefs.SetInt ("levelcounter", 20);
 					if(PlayerPrefs.GetInt ("Removeads", 0) == 0)
 				AdsManager.Instance.ShowInterstitail();
 				loadingscreen.SetActive (true);
@@ -291,7 +288,7 @@ public class levelselection : MonoBehaviour {
 					Time.timeScale =1f;
 			break;
 		case "21":
-			PlayerPrefs.SetInt ("levelcounter", PlayerPrefs.GetInt ("levelcounter") + 1);
+			PlayerPrefs.SetInt ("levelcounter", 21);
 					if(PlayerPrefs.GetInt ("Removeads", 0) == 0)
 				AdsManager.Instance.ShowInterstitail();
 				loadingscreen.SetActive (true);
@@ -300,7 +297,7 @@ public class levelselection : MonoBehaviour {
 					Time.timeScale =1f;
 			break;
 		case "22":
-			PlayerPrefs.SetInt ("levelcounter", PlayerPrefs.GetInt ("levelcounter") + 1);
+			PlayerPrefs.SetInt ("levelcounter", 22);
 					if(PlayerPrefs.GetInt ("Removeads", 0) == 0)
 				AdsManager.Instance.ShowInterstitail();
 				loadingscreen.SetActive (true);
@@ -309,7 +306,7 @@ public class levelselection : MonoBehaviour {
 					Time.timeScale =1f;
 			break;
 		case "23":
-			PlayerPrefs.SetInt ("levelcounter", PlayerPrefs.GetInt ("levelcounter") + 1);
+			PlayerPrefs.SetInt ("levelcounter", 23);
 					if(PlayerPrefs.GetInt ("Removeads", 0) == 0)
 				AdsManager.Instance.ShowInterstitail();
 				loadingscreen.SetActive (true);
@@ -318,7 +315,7 @@ public class levelselection : MonoBehaviour {
 					Time.timeScale =1f;
 			break;
 		case "24":
-			PlayerPrefs.SetInt ("levelcounter", PlayerPrefs.GetInt ("levelcounter") + 1);
+			PlayerPrefs.SetInt ("levelcounter", 24);
 					if(PlayerPrefs.GetInt ("Removeads", 0) == 0)
 				AdsManager.Instance.ShowInterstitail();
 				loadingscreen.SetActive (true);
@@ -327,7 +324,7 @@ public class levelselection : MonoBehaviour {
 					Time.timeScale =1f;
 			break;
 		case "25":
-			PlayerPrefs.SetInt ("levelcounter", PlayerPrefs.GetInt ("levelcounter") + 1);
+			PlayerPrefs.SetInt ("levelcounter", 25);
 					if(PlayerPrefs.GetInt ("Removeads", 0) == 0)
 				AdsManager.Instance.ShowInterstitail();
 				loadingscreen.SetActive (true);
@@ -336,7 +333,7 @@ public class levelselection : MonoBehaviour {
 					Time.timeScale =1f;
 			break;
 		case "26":
-			PlayerPrefs.SetInt ("levelcounter", PlayerPrefs.GetInt ("levelcounter") + 1);
+			PlayerPrefs.SetInt ("levelcounter", 26);
 					if(PlayerPrefs.GetInt ("Removeads", 0) == 0)
 				AdsManager.Instance.ShowInterstitail();
 				loadingscreen.SetActive (true);
@@ -345,7 +342,7 @@ public class levelselection : MonoBehaviour {
 					Time.timeScale =1f;
 			break;
 		case "27":
-			PlayerPrefs.SetInt ("levelcounter", PlayerPrefs.GetInt ("levelcounter") + 1);
+			PlayerPrefs.SetInt ("levelcounter", 27);
 					if(PlayerPrefs.GetInt ("Removeads", 0) == 0)
 				AdsManager.Instance.ShowInterstitail();
 				loadingscreen.SetActive (true);
@@ -354,7 +351,7 @@ public class levelselection : MonoBehaviour {
 					Time.timeScale =1f;
 			break;
 		case "28":
-			PlayerPrefs.SetInt ("levelcounter", PlayerPrefs.GetInt ("levelcounter") + 1);
+			PlayerPrefs.SetInt ("levelcounter", 28);
 					if(PlayerPrefs.GetInt ("Removeads", 0) == 0)
 				AdsManager.Instance.ShowInterstitail();
 				loadingscreen.SetActive (true);
@@ -363,7 +360,7 @@ public class levelselection : MonoBehaviour {
 					Time.timeScale =1f;
 			break;
 		case "29":
-			PlayerPrefs.SetInt ("levelcounter", PlayerPrefs.GetInt ("levelcounter") + 1);
+			PlayerPrefs.SetInt ("levelcounter", 29);
 					if(PlayerPrefs.GetInt ("Removeads", 0) == 0)
 				AdsManager.Instance.ShowInterstitail();
 				loadingscreen.SetActive (true);
@@ -372,7 +369,7 @@ public class levelselection : MonoBehaviour {
 					Time.timeScale =1f;
 			break;
 		case "30":
-			PlayerPrefs.SetInt ("levelcounter", PlayerPrefs.GetInt ("levelcounter") + 1);
+			PlayerPrefs.SetInt ("levelcounter", 30);
 					if(PlayerPrefs.GetInt ("Removeads", 0) == 0)
 				AdsManager.Instance.ShowInterstitail();
 				loadingscreen.SetActive (true);
@@ -381,7 +378,7 @@ public class levelselection : MonoBehaviour {
 					Time.timeScale =1f;
 			break;
 		case "31":	
-				PlayerPrefs.SetInt ("levelcounter", PlayerPrefs.GetInt ("levelcounter") + 1);
+				PlayerPrefs.SetInt ("levelcounter", 31);
 				if(PlayerPrefs.GetInt ("Removeads", 0) == 0)
 				AdsManager.Instance.ShowInterstitail();
 				loadingscreen.SetActive (true);
@@ -390,7 +387,7 @@ public class levelselection : MonoBehaviour {
 					Time.timeScale =1f;
 			break;
 		case "32":
-			PlayerPrefs.SetInt ("levelcounter", PlayerPrefs.GetInt ("levelcounter") + 1);
+			PlayerPrefs.SetInt ("levelcounter", 32);
 					if(PlayerPrefs.GetInt ("Removeads", 0) == 0)
 				AdsManager.Instance.ShowInterstitail();
 				loadingscreen.SetActive (true);
@@ -399,7 +396,7 @@ public class levelselection : MonoBehaviour {
 					Time.timeScale =1f;
 			break;
 		case "33":	
-				PlayerPrefs.SetInt ("levelcounter", PlayerPrefs.GetInt ("levelcounter") + 1);
+				PlayerPrefs.SetInt ("levelcounter", 33);
 					if(PlayerPrefs.GetInt ("Removeads", 0) == 0)
 				AdsManager.Instance.ShowInterstitail();
 				loadingscreen.SetActive (true);
@@ -408,7 +405,7 @@ public class levelselection : MonoBehaviour {
 					Time.timeScale =1f;
 			break;
 		case "34":
-			PlayerPrefs.SetInt ("levelcounter", PlayerPrefs.GetInt ("levelcounter") + 1);
+			PlayerPrefs.SetInt ("levelcounter", 34);
 					if(PlayerPrefs.GetInt ("Removeads", 0) == 0)
 				AdsManager.Instance.ShowInterstitail();
 				loadingscreen.SetActive (true);
@@ -417,7 +414,7 @@ public class levelselection : MonoBehaviour {
 					Time.timeScale =1f;
 			break;
 		case "35":
-				PlayerPrefs.SetInt ("levelcounter", PlayerPrefs.GetInt ("levelcounter") + 1);
+				PlayerPrefs.SetInt ("levelcounter", 35);
 					if(PlayerPrefs.GetInt ("Removeads", 0) == 0)
 				AdsManager.Instance.ShowInterstitail();
 				loadingscreen.SetActive (true);
@@ -426,7 +423,7 @@ public class levelselection : MonoBehaviour {
 					Time.timeScale =1f;
 			break;
 		case "36":
-			PlayerPrefs.SetInt ("levelcounter", PlayerPrefs.GetInt ("levelcounter") + 1);
+			PlayerPrefs.SetInt ("levelcounter", 36);
 					if(PlayerPrefs.GetInt ("Removeads", 0) == 0)
 				AdsManager.Instance.ShowInterstitail();
 				loadingscreen.SetActive (true);
@@ -435,7 +432,7 @@ public class levelselection : MonoBehaviour {
 					Time.timeScale =1f;
 			break;
 		case "37":
-				PlayerPrefs.SetInt ("levelcounter", PlayerPrefs.GetInt ("levelcounter") + 1);
+				PlayerPrefs.SetInt ("levelcounter", 37);
 					if(PlayerPrefs.GetInt ("Removeads", 0) == 0)
 				AdsManager.Instance.ShowInterstitail();
 				loadingscreen.SetActive (true);
@@ -444,7 +441,7 @@ public class levelselection : MonoBehaviour {
 					Time.timeScale =1f;
 			break;
 		case "38":
-				PlayerPrefs.SetInt ("levelcounter", PlayerPrefs.GetInt ("levelcounter") + 1);
+				PlayerPrefs.SetInt ("levelcounter", 38);
 					if(PlayerPrefs.GetInt ("Removeads", 0) == 0)
 				AdsManager.Instance.ShowInterstitail();
 				loadingscreen.SetActive (true);
@@ -453,7 +450,7 @@ public class levelselection : MonoBehaviour {
 					Time.timeScale =1f;
 			break;
 		case "39":
-				PlayerPrefs.SetInt ("levelcounter", PlayerPrefs.GetInt ("levelcounter") + 1);
+				PlayerPrefs.SetInt ("levelcounter", 39);
 
 					if(PlayerPrefs.GetInt ("Removeads", 0) == 0)
 				AdsManager.Instance.ShowInterstitail();
@@ -463,7 +460,7 @@ public class levelselection : MonoBehaviour {
 					Time.timeScale =1f;
 			break;
 		case "40":
-			PlayerPrefs.SetInt ("levelcounter", PlayerPrefs.GetInt ("levelcounter") + 1);
+			PlayerPrefs.SetInt ("levelcounter", 40);
 					if(PlayerPrefs.GetInt ("Removeads", 0) == 0)
 				AdsManager.Instance.ShowInterstitail();
 				loadingscreen.SetActive (true);
@@ -472,7 +469,7 @@ public class levelselection : MonoBehaviour {
 					Time.timeScale =1f;
 			break;
 		case "41":
-			PlayerPrefs.SetInt ("levelcounter", PlayerPrefs.GetInt ("levelcounter") + 1);
+			PlayerPrefs.SetInt ("levelcounter", 41);
 					if(PlayerPrefs.GetInt ("Removeads", 0) == 0)
 				AdsManager.Instance.ShowInterstitail();
 				loadingscreen.SetActive (true);
@@ -481,7 +478,7 @@ public class levelselection : MonoBehaviour {
 					Time.timeScale =1f;
 			break;
 		case "42":
-			PlayerPrefs.SetInt ("levelcounter", PlayerPrefs.GetInt ("levelcounter") + 1);
+			PlayerPrefs.SetInt ("levelcounter", 42);
 					if(PlayerPrefs.GetInt ("Removeads", 0) == 0)
 				AdsManager.Instance.ShowInterstitail();
 				loadingscreen.SetActive (true);
@@ -490,7 +487,7 @@ public class levelselection : MonoBehaviour {
 					Time.timeScale =1f;
 			break;
 		case "43":
-			PlayerPrefs.SetInt ("levelcounter", PlayerPrefs.GetInt ("levelcounter") + 1);
+			PlayerPrefs.SetInt ("levelcounter", 43);
 					if(PlayerPrefs.GetInt ("Removeads", 0) == 0)
 				AdsManager.Instance.ShowInterstitail();
 				loadingscreen.SetActive (true);
@@ -499,7 +496,7 @@ public class levelselection : MonoBehaviour {
 					Time.timeScale =1f;
 			break;
 		case "44":
-			PlayerPrefs.SetInt ("levelcounter", PlayerPrefs.GetInt ("levelcounter") + 1);
+			PlayerPrefs.SetInt ("levelcounter", 44);
 					if(PlayerPrefs.GetInt ("Removeads", 0) == 0)
 				AdsManager.Instance.ShowInterstitail();
 				loadingscreen.SetActive (true);
@@ -508,7 +505,7 @@ public class levelselection : MonoBehaviour {
 					Time.timeScale =1f;
 			break;
 		case "45":
-			PlayerPrefs.SetInt ("levelcounter", PlayerPrefs.GetInt ("levelcounter") + 1);
+			PlayerPrefs.SetInt ("levelcounter", 45);
 					if(PlayerPrefs.GetInt ("Removeads", 0) == 0)
 				AdsManager.Instance.ShowInterstitail();
 				loadingscreen.SetActive (true);
@@ -517,7 +514,7 @@ public class levelselection : MonoBehaviour {
 					Time.timeScale =1f;
 			break;
 		case "46":
-			PlayerPrefs.SetInt ("levelcounter", PlayerPrefs.GetInt ("levelcounter") + 1);
+			PlayerPrefs.SetInt ("levelcounter", 46);
 					if(PlayerPrefs.GetInt ("Removeads", 0) == 0)
 				AdsManager.Instance.ShowInterstitail();
 				loadingscreen.SetActive (true);
@@ -526,7 +523,7 @@ public class levelselection : MonoBehaviour {
 					Time.timeScale =1f;
 			break;
 		case "47":
-			PlayerPrefs.SetInt ("levelcounter", PlayerPrefs.GetInt ("levelcounter") + 1);
+			PlayerPrefs.SetInt ("levelcounter", 47);
 					if(PlayerPrefs.GetInt ("Removeads", 0) == 0)
 				AdsManager.Instance.ShowInterstitail();
 				loadingscreen.SetActive (true);
@@ -535,7 +532,7 @@ public class levelselection : MonoBehaviour {
 					Time.timeScale =1f;
 			break;
 		case "48":
-			PlayerPrefs.SetInt ("levelcounter", PlayerPrefs.GetInt ("levelcounter") + 1);
+			PlayerPrefs.SetInt ("levelcounter", 48);
 					if(PlayerPrefs.GetInt ("Removeads", 0) == 0)
 				AdsManager.Instance.ShowInterstitail();
 				loadingscreen.SetActive (true);
@@ -544,7 +541,7 @@ public class levelselection : MonoBehaviour {
 					Time.timeScale =1f;
 			break;
 		case "49":
-			PlayerPrefs.SetInt ("levelcounter", PlayerPrefs.GetInt ("levelcounter") + 1);
+			PlayerPrefs.SetInt ("levelcounter", 49);
 					if(PlayerPrefs.GetInt ("Removeads", 0) == 0)
 				AdsManager.Instance.ShowInterstitail();
 				loadingscreen.SetActive (true);
@@ -553,7 +550,7 @@ public class levelselection : MonoBehaviour {
 					Time.timeScale =1f;
 			break;
 		case "50":
-			PlayerPrefs.SetInt ("levelcounter", PlayerPrefs.GetInt ("levelcounter") + 1);
+			PlayerPrefs.SetInt ("levelcounter", 50);
 					if(PlayerPrefs.GetInt ("Removeads", 0) == 0)
 				AdsManager.Instance.ShowInterstitail();
 				loadingscreen.SetActive (true);

@@ -77,6 +77,14 @@ public class LevelTests
     }
 
     [Fact]
+    public void LevelNineCountsTowardTheGoalItsPanelShows()
+    {
+        Play.Playing(9);
+        Assert.Equal("hit 10 red ballons, 7 big baloons, 8 Green ballon, Total arrow 25", Play.Get<Text>("StartInfoText").text);
+        Assert.Equal("Big B: 0/7", Play.Bow.umerberallascoreText.text);
+    }
+
+    [Fact]
     public void StartGameHidesThePanelAndRunsTime()
     {
         Play.Level(2);

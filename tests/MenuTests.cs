@@ -76,12 +76,10 @@ public class MenuTests
     }
 
     [Fact]
-    public void LevelCounterIsSetForOneToFourAndRaisedFromFiveOn()
+    public void ReplayingALevelKeepsTheCounterAtThatLevel()
     {
         Play.Level(7, () => PlayerPrefs.SetInt("levelcounter", 7));
-        Assert.Equal(8, PlayerPrefs.GetInt("levelcounter"));
-        Play.Level(4, () => PlayerPrefs.SetInt("levelcounter", 7));
-        Assert.Equal(4, PlayerPrefs.GetInt("levelcounter"));
+        Assert.Equal(7, PlayerPrefs.GetInt("levelcounter"));
     }
 
     [Fact]

@@ -157,7 +157,11 @@ public class ShootingTests
         int arrows = Play.Bow.arrows;
         Play.ShootGround();
         Assert.Equal(arrows, Play.Bow.arrows);
+        // One step of 0.2 a second, whatever the frame rate.
         Play.Run("wait 1");
+        Assert.Equal(0.8f, Play.Get<UnityEngine.UI.Slider>("Fuelcurrenthealth").value, 3);
+        Assert.True(Play.Object("sliderobject").activeSelf);
+        Play.Run("wait 5");
         Assert.False(Play.Object("sliderobject").activeSelf);
         Assert.Equal(0, Play.Get<UnityEngine.UI.Slider>("Fuelcurrenthealth").value);
         Play.ShootGround();
