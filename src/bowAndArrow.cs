@@ -1822,22 +1822,22 @@ public class bowAndArrow : MonoBehaviour {
             //instance of the arrow
             if (PlayerPrefs.GetInt("pistol") == 0)
             {
-                arrow = (GameObject)Instantiate(arrowPrefab[0], Vector3.zero, Quaternion.identity);
+                arrow = Instantiate(arrowPrefab[0], Vector3.zero, Quaternion.identity);
                 GetComponent<SpriteRenderer>().sprite = sprite0;
             }
             if (PlayerPrefs.GetInt("pistol") == 1)
             {
-                arrow = (GameObject)Instantiate(arrowPrefab[1], Vector3.zero, Quaternion.identity);
+                arrow = Instantiate(arrowPrefab[1], Vector3.zero, Quaternion.identity);
                 GetComponent<SpriteRenderer>().sprite = sprite1;
             }
             if (PlayerPrefs.GetInt("pistol") == 2)
             {
-                arrow = (GameObject)Instantiate(arrowPrefab[2], Vector3.zero, Quaternion.identity);
+                arrow = Instantiate(arrowPrefab[2], Vector3.zero, Quaternion.identity);
                 GetComponent<SpriteRenderer>().sprite = sprite2;
             }
             if (PlayerPrefs.GetInt("pistol") == 3)
             {
-                arrow = (GameObject)Instantiate(arrowPrefab[3], Vector3.zero, Quaternion.identity);
+                arrow = Instantiate(arrowPrefab[3], Vector3.zero, Quaternion.identity);
                 GetComponent<SpriteRenderer>().sprite = sprite3;
             }
 
@@ -1997,7 +1997,7 @@ public class bowAndArrow : MonoBehaviour {
         if (points == 50)
         {
             //Instantiate the RisingText
-            GameObject gameObject = (GameObject)Instantiate(risingText, new Vector3(0f, 0f, 0f), Quaternion.identity);
+            GameObject gameObject = Instantiate(risingText, new Vector3(0f, 0f, 0f), Quaternion.identity);
 
             //set the poss before the prefab is flying
             gameObject.transform.position = transform.position + new Vector3(0f, 0f, 0f);
@@ -2020,7 +2020,7 @@ public class bowAndArrow : MonoBehaviour {
         if (points == 50)
         {
             //Instantiate the RisingText
-            GameObject gameObject = (GameObject)Instantiate(risingText, new Vector3(0f, 0f, 0f), Quaternion.identity);
+            GameObject gameObject = Instantiate(risingText, new Vector3(0f, 0f, 0f), Quaternion.identity);
 
             //set the poss before the prefab is flying
             gameObject.transform.position = transform.position + new Vector3(0f, 0f, 0f);
@@ -2042,7 +2042,7 @@ public class bowAndArrow : MonoBehaviour {
         if (points == 50)
         {
             //Instantiate the RisingText
-            GameObject gameObject = (GameObject)Instantiate(risingText, new Vector3(0f, 0f, 0f), Quaternion.identity);
+            GameObject gameObject = Instantiate(risingText, new Vector3(0f, 0f, 0f), Quaternion.identity);
 
             //set the poss before the prefab is flying
             gameObject.transform.position = transform.position + new Vector3(0f, 0f, 0f);
@@ -2064,7 +2064,7 @@ public class bowAndArrow : MonoBehaviour {
         if (points == 50)
         {
             //Instantiate the RisingText
-            GameObject gameObject = (GameObject)Instantiate(risingText, new Vector3(0f, 0f, 0f), Quaternion.identity);
+            GameObject gameObject = Instantiate(risingText, new Vector3(0f, 0f, 0f), Quaternion.identity);
 
             //set the poss before the prefab is flying
             gameObject.transform.position = transform.position + new Vector3(0f, 0f, 0f);
@@ -2087,7 +2087,7 @@ public class bowAndArrow : MonoBehaviour {
         if (points == 50)
         {
             //Instantiate the RisingText
-            GameObject gameObject = (GameObject)Instantiate(risingText, new Vector3(0f, 0f, 0f), Quaternion.identity);
+            GameObject gameObject = Instantiate(risingText, new Vector3(0f, 0f, 0f), Quaternion.identity);
 
             //set the poss before the prefab is flying
             gameObject.transform.position = transform.position + new Vector3(0f, 0f, 0f);
@@ -2109,7 +2109,7 @@ public class bowAndArrow : MonoBehaviour {
         if (points == 50)
         {
             //Instantiate the RisingText
-            GameObject gameObject = (GameObject)Instantiate(risingText, new Vector3(0f, 0f, 0f), Quaternion.identity);
+            GameObject gameObject = Instantiate(risingText, new Vector3(0f, 0f, 0f), Quaternion.identity);
 
             //set the poss before the prefab is flying
             gameObject.transform.position = transform.position + new Vector3(0f, 0f, 0f);

@@ -21,14 +21,14 @@ namespace UnityEngine
             set { objectName = value; }
         }
 
-        public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
+        public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
         {
-            GameObject copy = Host.Clone((GameObject)original);
+            GameObject copy = Host.Clone(original as GameObject);
             copy.name = original.name + "(Clone)";
             copy.transform.position = position;
             copy.transform.rotation = rotation;
             Host.Wake(copy);
-            return copy;
+            return copy as T;
         }
 
         /// <summary>Takes effect at the end of the frame.</summary>
