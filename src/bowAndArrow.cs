@@ -1997,14 +1997,14 @@ public class bowAndArrow : MonoBehaviour {
         if (points == 50)
         {
             //Instantiate the RisingText
-            GameObject gameObject = Instantiate(risingText, new Vector3(0f, 0f, 0f), Quaternion.identity);
+            GameObject risingTextObject = Instantiate(risingText, Vector3.zero, Quaternion.identity);
 
             //set the poss before the prefab is flying
-            gameObject.transform.position = transform.position + new Vector3(0f, 0f, 0f);
+            risingTextObject.transform.position = transform.position;
 
             //Give the prefab the name rt1 from RisingText
-            gameObject.transform.name = "rt1";
-            gameObject.GetComponent<TextMesh>().text = "+";
+            risingTextObject.transform.name = "rt1";
+            risingTextObject.GetComponent<TextMesh>().text = "+";
         }
     }
 
@@ -2020,14 +2020,14 @@ public class bowAndArrow : MonoBehaviour {
         if (points == 50)
         {
             //Instantiate the RisingText
-            GameObject gameObject = Instantiate(risingText, new Vector3(0f, 0f, 0f), Quaternion.identity);
+            GameObject risingTextObject = Instantiate(risingText, Vector3.zero, Quaternion.identity);
 
             //set the poss before the prefab is flying
-            gameObject.transform.position = transform.position + new Vector3(0f, 0f, 0f);
+            risingTextObject.transform.position = transform.position;
 
             //Give the prefab the name rt1 from RisingText
-            gameObject.transform.name = "rt1";
-            gameObject.GetComponent<TextMesh>().text = "+";
+            risingTextObject.transform.name = "rt1";
+            risingTextObject.GetComponent<TextMesh>().text = "+";
         }
     }
 
@@ -2042,14 +2042,14 @@ public class bowAndArrow : MonoBehaviour {
         if (points == 50)
         {
             //Instantiate the RisingText
-            GameObject gameObject = Instantiate(risingText, new Vector3(0f, 0f, 0f), Quaternion.identity);
+            GameObject risingTextObject = Instantiate(risingText, Vector3.zero, Quaternion.identity);
 
             //set the poss before the prefab is flying
-            gameObject.transform.position = transform.position + new Vector3(0f, 0f, 0f);
+            risingTextObject.transform.position = transform.position;
 
             //Give the prefab the name rt1 from RisingText
-            gameObject.transform.name = "rt1";
-            gameObject.GetComponent<TextMesh>().text = "+";
+            risingTextObject.transform.name = "rt1";
+            risingTextObject.GetComponent<TextMesh>().text = "+";
         }
     }
 
@@ -2064,14 +2064,14 @@ public class bowAndArrow : MonoBehaviour {
         if (points == 50)
         {
             //Instantiate the RisingText
-            GameObject gameObject = Instantiate(risingText, new Vector3(0f, 0f, 0f), Quaternion.identity);
+            GameObject risingTextObject = Instantiate(risingText, Vector3.zero, Quaternion.identity);
 
             //set the poss before the prefab is flying
-            gameObject.transform.position = transform.position + new Vector3(0f, 0f, 0f);
+            risingTextObject.transform.position = transform.position;
 
             //Give the prefab the name rt1 from RisingText
-            gameObject.transform.name = "rt1";
-            gameObject.GetComponent<TextMesh>().text = "+";
+            risingTextObject.transform.name = "rt1";
+            risingTextObject.GetComponent<TextMesh>().text = "+";
         }
     }
 
@@ -2087,14 +2087,14 @@ public class bowAndArrow : MonoBehaviour {
         if (points == 50)
         {
             //Instantiate the RisingText
-            GameObject gameObject = Instantiate(risingText, new Vector3(0f, 0f, 0f), Quaternion.identity);
+            GameObject risingTextObject = Instantiate(risingText, Vector3.zero, Quaternion.identity);
 
             //set the poss before the prefab is flying
-            gameObject.transform.position = transform.position + new Vector3(0f, 0f, 0f);
+            risingTextObject.transform.position = transform.position;
 
             //Give the prefab the name rt1 from RisingText
-            gameObject.transform.name = "rt1";
-            gameObject.GetComponent<TextMesh>().text = "+";
+            risingTextObject.transform.name = "rt1";
+            risingTextObject.GetComponent<TextMesh>().text = "+";
         }
     }
 
@@ -2109,14 +2109,14 @@ public class bowAndArrow : MonoBehaviour {
         if (points == 50)
         {
             //Instantiate the RisingText
-            GameObject gameObject = Instantiate(risingText, new Vector3(0f, 0f, 0f), Quaternion.identity);
+            GameObject risingTextObject = Instantiate(risingText, Vector3.zero, Quaternion.identity);
 
             //set the poss before the prefab is flying
-            gameObject.transform.position = transform.position + new Vector3(0f, 0f, 0f);
+            risingTextObject.transform.position = transform.position;
 
             //Give the prefab the name rt1 from RisingText
-            gameObject.transform.name = "rt1";
-            gameObject.GetComponent<TextMesh>().text = "+";
+            risingTextObject.transform.name = "rt1";
+            risingTextObject.GetComponent<TextMesh>().text = "+";
         }
     }
 
