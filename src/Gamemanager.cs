@@ -1223,7 +1223,7 @@ public class Gamemanager : MonoBehaviour {
  
         // The crusher count is redrawn every frame, so changes from crusherfunc show up on the
         // next frame.
-        crushertext.text = string.Empty + crushercounter.ToString();
+        crushertext.text = crushercounter.ToString();
         // While crusherbool stays true, a new delayed call is queued on every frame. The first one
         // to fire, about five seconds later, clears the flag and cancels the rest, so the image
         // shows for roughly five seconds.

@@ -1767,7 +1767,7 @@ public class bowAndArrow : MonoBehaviour {
     public void showbombsscore()
     {
         // The bomb counter has no label, unlike the other counters.
-        bombsscoreText.text = string.Empty + bombpoints.ToString () + "/" + bombs.ToString ();
+        bombsscoreText.text = bombpoints.ToString () + "/" + bombs.ToString ();
     }
     //Method that sets the pointstext4
     public void showwheelscore()
@@ -1807,11 +1807,9 @@ public class bowAndArrow : MonoBehaviour {
             //possion of target
             if(hitTarget == true)
             {
-                float xval = Random.Range(-1f, 8f);
-                float yval = Random.Range(-3f, 3f);
                 Vector3 v = target.transform.position;
-                v.x = xval;
-                v.y = yval;
+                v.x = Random.Range(-1f, 8f);
+                v.y = Random.Range(-3f, 3f);
                 target.transform.position = v;
             }
 
@@ -1912,7 +1910,7 @@ public class bowAndArrow : MonoBehaviour {
         arrow.transform.parent = gameManager.transform;
 
         //Set the force of which the arrow will be thrown. 
-        arrow.GetComponent<Rigidbody>().AddForce(Quaternion.Euler(new Vector3(transform.rotation.eulerAngles.x, transform.rotation.eulerAngles.y, transform.rotation.eulerAngles.z)) * new Vector3(40 * length, 0f, 0f), ForceMode.Impulse);
+        arrow.GetComponent<Rigidbody>().AddForce(Quaternion.Euler(transform.rotation.eulerAngles) * new Vector3(40 * length, 0f, 0f), ForceMode.Impulse);
 
         //Need this for drawString func
         arrowPrepared = false;
