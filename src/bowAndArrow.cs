@@ -23,7 +23,7 @@ public class bowAndArrow : MonoBehaviour {
 	private static bowAndArrow instance = null;
 
 	//Ray that goes trough the touch position
-	private Ray mouseRay1;
+	private Ray mouseRay;
 
 	//A raycast that stores infos about a 'hit' from a ray
 	private RaycastHit rayHit;
@@ -1931,10 +1931,10 @@ public class bowAndArrow : MonoBehaviour {
     public void prepareArrow()
     {
         //A ray going through the touch position from the camera into the scene
-        mouseRay1 = Camera.main.ScreenPointToRay(Input.mousePosition);
+        mouseRay = Camera.main.ScreenPointToRay(Input.mousePosition);
 
         //Checks if the ray hits a collider
-        if (Physics.Raycast(mouseRay1, out rayHit, 1000) && arrowShot == false)
+        if (Physics.Raycast(mouseRay, out rayHit, 1000) && arrowShot == false)
         {
             //We only want th x and the y coordinates
             posX = rayHit.point.x;
