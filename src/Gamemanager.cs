@@ -100,7 +100,7 @@ public class Gamemanager : MonoBehaviour {
     public GameObject Screencollier;
     public GameObject balloncloudchild;
     /// <summary>
-    /// This is static, set when a rewarded ad is requested and read elsewhere.
+    /// This is static, set when a rewarded ad is requested; nothing reads it.
     /// </summary>
     public static bool arrowbool;
     // Use this for initialization

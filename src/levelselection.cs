@@ -2,7 +2,8 @@ using UnityEngine;
 using UnityEngine.UI;
 
 /// <summary>
-/// levelselection.
+/// The level screen: unlocks the level buttons, highlights the one at the saved levelcounter,
+/// and loads Levelone for the level a button names.
 /// </summary>
 public class levelselection : MonoBehaviour {
 	/// <summary>
