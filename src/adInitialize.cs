@@ -114,7 +114,7 @@ public class adInitialize : MonoBehaviour {
 	 */
 	public void showApplovinAD()
 	{
-		AdsManager.Instance.ShowApLovinRewardedVideo ();;
+		AdsManager.Instance.ShowApLovinRewardedVideo ();
 	}
 
     public void showUnityAD()

@@ -49,8 +49,8 @@ public class bowAndArrow : MonoBehaviour {
     //Vectors for the bow strings
     private List<Vector3> bowStringPosition;   
 	/// <summary>
-	/// This must equal the middle entry of bowStringPosition, so that a relaxed string is drawn
-	/// straight.
+	/// The relaxed string's middle point, the middle entry of bowStringPosition. A pull moves it
+	/// back in x.
 	/// </summary>
 	private Vector3 stringRestPosition = new Vector3(-0.44f, -0.06f, 2f);
 	private Vector3 stringPullout;
@@ -829,7 +829,7 @@ public class bowAndArrow : MonoBehaviour {
 		bowStringPosition = new List<Vector3>();
 		//Adding positions to the list
 		bowStringPosition.Add(new Vector3(-0.44f, 1.43f, 2f));
-		bowStringPosition.Add(new Vector3(-0.44f, -0.06f, 2f));
+		bowStringPosition.Add(stringRestPosition);
 		bowStringPosition.Add(new Vector3(-0.43f, -1.32f, 2f));
 		//Setting the lineRenderer to the position of the array
 		bowStringLinerenderer.SetPosition(0, bowStringPosition[0]);
@@ -1956,7 +1956,7 @@ public class bowAndArrow : MonoBehaviour {
             }
 
             //A position for the end of the string
-            stringPullout = new Vector3(-0.44f + -length, -0.06f, 2f);
+            stringPullout = new Vector3(stringRestPosition.x - length, stringRestPosition.y, stringRestPosition.z);
 
             //Vector3 for the arrow movement backwards with the pull of the string
             Vector3 v = arrow.transform.localPosition;
